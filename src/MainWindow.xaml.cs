@@ -89,6 +89,7 @@ namespace WpfPlzSuche
             catch (Exception)
             {
                 lblStatus.Content = "Programmfehler";
+                return;
             }
             if (lstSuchErgebnisse.Items.Count == 0)
             {
