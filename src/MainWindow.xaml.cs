@@ -38,9 +38,9 @@ namespace WpfPlzSuche
                 var inhalt = zeile.Split(';');
                 var objekt = new Objekte
                 {
-                    PLZ = inhalt[0].ToString(),
-                    Ort = inhalt[1].ToString(),
-                    Typ = inhalt[5].ToString(),
+                    PLZ = inhalt[0],
+                    Ort = inhalt[1],
+                    Typ = inhalt[5],
                 };
                 resultieren.Add(objekt);
             }
@@ -61,7 +61,7 @@ namespace WpfPlzSuche
                     if (Int32.TryParse(o.PLZ, out r))
                     {
                         lstSuchErgebnisse.Items.Add(string.Format("{0}, {1}",
-                            o.PLZ.ToString(),
+                            o.PLZ,
                             o.Ort));
                     }
                 }
