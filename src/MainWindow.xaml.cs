@@ -29,7 +29,7 @@ namespace WpfPlzSuche
             // Encoding.Default is the system ANSI code page. Every line is parsed, including any
             // header row.
             string[] arrZeilen = System.IO.File.ReadAllLines(pfad, Encoding.Default);
-            var resultieren = new List<Objekte>();
+            var ergebnisse = new List<Objekte>();
 
             foreach (var zeile in arrZeilen)
             {
@@ -42,9 +42,9 @@ namespace WpfPlzSuche
                     Ort = inhalt[1],
                     Typ = inhalt[5],
                 };
-                resultieren.Add(objekt);
+                ergebnisse.Add(objekt);
             }
-            return resultieren;
+            return ergebnisse;
         }
 
         void RefreshList()
@@ -110,13 +110,13 @@ namespace WpfPlzSuche
             {
                 if (lstSuchErgebnisse.SelectedIndex != -1)
                 {
-                    String a = lstSuchErgebnisse.SelectedItem.ToString();
+                    String eintrag = lstSuchErgebnisse.SelectedItem.ToString();
                     // Relies on the "PLZ, Ort" format built in RefreshList. The part before the
                     // first comma is the postal code.
-                    String[] inhalt = a.Split(',');
+                    String[] inhalt = eintrag.Split(',');
 
-                    string auswahl = "https://maps.google.at/maps?hl=de&ie=UTF-8&q=";
-                    System.Diagnostics.Process.Start("iexplore.exe", auswahl + inhalt[0]);
+                    string url = "https://maps.google.at/maps?hl=de&ie=UTF-8&q=";
+                    System.Diagnostics.Process.Start("iexplore.exe", url + inhalt[0]);
                 }
                 else { lblStatus.Content = "Kein Element in der Liste ausgewählt."; }
             }
